@@ -1,0 +1,5 @@
+namespace SvgVisualization.Application.ApplicationLayer.AddVisualizationSettingsOrchestrator;
+
+public interface IAddVisualizationSettingsOrchestratorFactory;
+
+public class AddVisualizationSettingsOrchestratorFactory : IAddVisualizationSettingsOrchestratorFactory;

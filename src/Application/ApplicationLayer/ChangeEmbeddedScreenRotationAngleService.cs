@@ -1,0 +1,5 @@
+namespace SvgVisualization.Application.ApplicationLayer.ChangeEmbeddedScreenRotationAngleService;
+
+public interface IChangeEmbeddedScreenRotationAngleServiceFactory;
+
+public class ChangeEmbeddedScreenRotationAngleServiceFactory : IChangeEmbeddedScreenRotationAngleServiceFactory;

@@ -1,0 +1,5 @@
+namespace SvgVisualization.Application.ApplicationLayer.OpenVisualizationSettingsFromFileService;
+
+public interface IOpenVisualizationSettingsFromFileServiceFactory;
+
+public class OpenVisualizationSettingsFromFileServiceFactory : IOpenVisualizationSettingsFromFileServiceFactory;

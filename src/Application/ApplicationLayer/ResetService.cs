@@ -1,0 +1,5 @@
+namespace SvgVisualization.Application.ApplicationLayer.ResetService;
+
+public interface IResetServiceFactory;
+
+public class ResetServiceFactory : IResetServiceFactory;

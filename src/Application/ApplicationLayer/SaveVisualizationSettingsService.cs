@@ -1,0 +1,9 @@
+namespace SvgVisualization.Application.ApplicationLayer.SaveVisualizationSettingsService;
+
+public interface ISaveVisualizationSettingsServiceFactory;
+
+public class SaveVisualizationSettingsServiceFactory : ISaveVisualizationSettingsServiceFactory;
+
+public interface IRollbackVisualizationSettingsServiceFactory;
+
+public class RollbackVisualizationSettingsServiceFactory : IRollbackVisualizationSettingsServiceFactory;

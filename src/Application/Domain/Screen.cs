@@ -1,0 +1,3 @@
+namespace SvgVisualization.Application.Domain.Screen;
+
+public class Screen;

@@ -1,0 +1,3 @@
+namespace SvgVisualization.Application.Domain.VisualizationSettings;
+
+public class VisualizationSettings;

@@ -1,0 +1,3 @@
+namespace SvgVisualization.Application.Domain.WidgetTemplate;
+
+public class WidgetTemplate;

@@ -1,0 +1,7 @@
+namespace SvgVisualization.Application.Messages;
+
+public interface IScreenPresenterManagerMessage;
+
+public interface IVisualizationPresenterManagerMessage;
+
+public interface ISerializerMessage;

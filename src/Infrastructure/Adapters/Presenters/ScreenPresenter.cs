@@ -1,0 +1,3 @@
+namespace SvgVisualization.Infrastructure.Adapters.Presenters;
+
+public class ScreenPresenter;

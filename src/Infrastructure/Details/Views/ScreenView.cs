@@ -1,0 +1,5 @@
+using Avalonia.Controls;
+
+namespace SvgVisualization.Infrastructure.Details.Views;
+
+public class ScreenView : UserControl;
