@@ -38,7 +38,7 @@ public class InjectModule : NinjectModule
         Kernel.Bind<IRepositoryAgent<Screen>>().To<ScreenRepository>().InSingletonScope();
         Kernel.Bind<IRepositoryAgent<VisualizationSettings>>().To<VisualizationSettingsRepository>().InSingletonScope();
         // The event store is started lazily on first resolve with the host's error and log agents,
-        // which CompositionRoot binds after this module loads. The trailing 1 is passed as given.
+        // which CompositionRoot binds after this module loads.
         Kernel.Bind<IEventStore>().ToMethod(c => Agents.StartEventStore(c.Kernel.Get<IAgent<System.Exception>>(), c.Kernel.Get<IAgent<LogMessage>>(),
                                              1))
               .InSingletonScope();
